@@ -90,6 +90,10 @@ public class SoomlaFoo : MonoBehaviour {
 				{
 					Utils.buy_paints();
 				}
+				if (pvi.ItemId.Contains("remove_ads"))
+				{
+					remove_ads();
+				}
 				
 
 				// Only the market event triggers unlocks; the other handlers just log.
@@ -113,6 +117,7 @@ public class SoomlaFoo : MonoBehaviour {
 		}
 
 		public void remove_ads () {
+			GameManager.isAdFree = true;
 		}
 
 
