@@ -8,7 +8,7 @@ using UnityEngine;
 /// </summary>
 public static class Scenes
 {
-	public static readonly string[] Categories = { "eyeliner", "lipstick", "eyeshade", "eyeblushon", "eyebrows", "eyeshimer", "eyelashes", "lens", "hairs" };
+	private static readonly string[] Categories = { "eyeliner", "lipstick", "eyeshade", "eyeblushon", "eyebrows", "eyeshimer", "eyelashes", "lens", "hairs" };
 	private static readonly string[] PickerItems = { "eye_dlg_", "eyeshade_dlg_", "shmr_dlg_", "brow_dlg_", "blushon_dlg_", "lip_dlg_", "hair_" };
 	private static tk2dSpriteCollectionData collection;
 

@@ -90,7 +90,7 @@ public class Dialog : MonoBehaviour {
 
 			} else {
 				// Locked item: the tools move back, the store scene loads and the panel children
-				// are destroyed. The free path above leaves b_IsDialogOpen as it was.
+				// are destroyed. On the free path above, addSelectedItem closes the panel.
 				GameObject.Find ("FinalSceneObject").GetComponent<GamePlay> ().MoveToolsOnCross ();
 				ShowStore ();
 				destroyChilds ();

@@ -18,29 +18,18 @@ namespace Soomla.Store
 
 	public class PurchaseWithMarket
 	{
-		public string ProductId;
-		public double Price;
-
 		public PurchaseWithMarket(string productId, double price)
 		{
-			ProductId = productId;
-			Price = price;
 		}
 	}
 
 	public class PurchasableVirtualItem
 	{
-		public string Name;
-		public string Description;
 		public string ItemId;
-		public PurchaseWithMarket PurchaseType;
 
 		public PurchasableVirtualItem(string name, string description, string itemId, PurchaseWithMarket purchaseType)
 		{
-			Name = name;
-			Description = description;
 			ItemId = itemId;
-			PurchaseType = purchaseType;
 		}
 	}
 

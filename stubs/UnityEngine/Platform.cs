@@ -14,8 +14,8 @@ namespace UnityEngine
 
 	public enum RuntimePlatform
 	{
-		OSXEditor = 0,
-		Android = 11,
+		OSXEditor,
+		Android,
 	}
 
 	/// <summary>
