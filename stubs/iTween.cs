@@ -86,17 +86,19 @@ public class iTween : MonoBehaviour
 		iTween tween = target.AddComponent<iTween>();
 		tween.kind = kind;
 		tween.from = tween.Value();
-		tween.to = tween.from;
 		string[] axes = { "x", "y", "z" };
+		float[] to = { tween.from.x, tween.from.y, tween.from.z };
+		float[] punch = new float[3];
 		for (int i = 0; i < 3; i++)
 			if (args.Contains(axes[i]))
 			{
-				float value = Convert.ToSingle(args[axes[i]]);
 				if (kind == "punch")
-					tween.punch = tween.punch + new Vector3(i == 0 ? value : 0, i == 1 ? value : 0, i == 2 ? value : 0);
+					punch[i] = Convert.ToSingle(args[axes[i]]);
 				else
-					tween.to = new Vector3(i == 0 ? value : tween.to.x, i == 1 ? value : tween.to.y, i == 2 ? value : tween.to.z);
+					to[i] = Convert.ToSingle(args[axes[i]]);
 			}
+		tween.to = new Vector3(to[0], to[1], to[2]);
+		tween.punch = new Vector3(punch[0], punch[1], punch[2]);
 		if (args.Contains("time"))
 			tween.time = Convert.ToSingle(args["time"]);
 		else if (args.Contains("speed"))

@@ -95,23 +95,27 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Wakes the scripts of active objects that are not awake yet; none while a scene is built.
+		/// Wakes the scripts that are due, after a scene is built and at the start of each frame.
 		/// </summary>
 		internal static void AwakePending()
 		{
 			if (building)
 				return;
 			foreach (GameObject go in objects.ToArray())
-				if (go.activeInHierarchy)
-					foreach (Component component in go.components.ToArray())
-					{
-						MonoBehaviour script = component as MonoBehaviour;
-						if (script != null && !script.awoken)
-						{
-							script.awoken = true;
-							Call(script, "Awake");
-						}
-					}
+				foreach (Component component in go.components.ToArray())
+					if (component is MonoBehaviour)
+						Awake((MonoBehaviour)component);
+		}
+
+		/// <summary>
+		/// Awake once, when the script's object is active and no scene is being built.
+		/// </summary>
+		internal static void Awake(MonoBehaviour script)
+		{
+			if (building || script.awoken || !script.gameObject.activeInHierarchy)
+				return;
+			script.awoken = true;
+			Call(script, "Awake");
 		}
 
 		private static List<MonoBehaviour> Scripts()

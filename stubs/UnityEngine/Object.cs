@@ -138,7 +138,8 @@ namespace UnityEngine
 			Component component = (Component)Activator.CreateInstance(type);
 			component.gameObject = this;
 			components.Add(component);
-			Engine.AwakePending();
+			if (component is MonoBehaviour)
+				Engine.Awake((MonoBehaviour)component);
 			return component;
 		}
 
