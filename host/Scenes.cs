@@ -155,7 +155,11 @@ public static class Scenes
 		{
 			GameObject packet = Make("Paint_Packet (" + i + ")", i == 0 ? 0 : 5, 0);
 			Tool(Make("brush", 0.48f, -3.03f, packet), 0.5f);
-			Make("lock", 0.48f, -2.5f, packet).tag = "Lock";
+			GameObject packetLock = Make("lock", 0.48f, -3.03f, packet);
+			packetLock.tag = "Lock";
+			BoxCollider cover = packetLock.AddComponent<BoxCollider>();
+			cover.size = new Vector3(0.6f, 0.6f, 1);
+			cover.center = new Vector3(0, 0, -1);
 			Make("face_painting (" + (i + 1) + ")", 0, 0.5f).AddComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0.1f);
 		}
 		With<Drag>("Painting_Pictures", 0, 3.6f).GetComponent<BoxCollider>().size = new Vector3(4.8f, 0.6f, 1);

@@ -23,8 +23,7 @@ public class PaintingTests
 	[Fact]
 	public void BrushFillsThePaintingAndTheResultScreenComes()
 	{
-		Game.Start();
-		Game.Run("scene Painting_Scene", "send IAP_Dialog Close_IAP_Dialog");
+		StartUnlocked();
 
 		string output = Game.Run(Brush) + Game.Run("frames 60");
 
@@ -64,10 +63,11 @@ public class PaintingTests
 	{
 		Game.Start();
 		StoreInventory.MarketAnswersPaid = true;
+		StoreInventory.BuyItem("bms_unlock_paint");
 		StoreInventory.BuyItem("bms_remove_ads");
 		Assert.True(GameManager.isAdFree);
 
-		string output = Game.Run("scene Painting_Scene", "send IAP_Dialog Close_IAP_Dialog") + Game.Run(Brush);
+		string output = Game.Run("scene Painting_Scene") + Game.Run(Brush);
 
 		Assert.Contains("alpha 1.00", Host.Show("face_painting (1)"));
 		Assert.DoesNotContain("ConsoliAds", output);
@@ -116,6 +116,12 @@ public class PaintingTests
 
 		Assert.False(Game.Find("IAP_Dialog").activeInHierarchy);
 		Assert.True(Game.Find("Buttons").activeInHierarchy);
+
+		// With the dialog closed, each pack's lock still covers its brush.
+		Game.Run(Brush, "frames 60");
+
+		Assert.Contains("alpha 0.10", Host.Show("face_painting (1)"));
+		Game.AssertAt("brush", 0.48f, -3.03f);
 	}
 
 	[Fact]
