@@ -80,7 +80,7 @@ public class iTween : MonoBehaviour
 			return;
 		foreach (iTween old in target.components.FindAll(component => component is iTween && ((iTween)component).kind == kind))
 		{
-			((iTween)old).enabled = false;
+			old.enabled = false;
 			Destroy(old);
 		}
 		iTween tween = target.AddComponent<iTween>();
