@@ -62,11 +62,10 @@ public class Dialog : MonoBehaviour {
 
 
 	/// <summary>
-	/// clickOnItem calls addSelectedItem on this instance, not on the GamePlay component found on
-	/// FinalSceneObject.
+	/// clickOnItem calls addSelectedItem on the GamePlay component found on FinalSceneObject.
 	/// </summary>
 	void Start () {
-		mainScript = new GamePlay (); 
+		mainScript = GameObject.Find ("FinalSceneObject").GetComponent<GamePlay> (); 
 	}
 
    /// <summary>

@@ -9,8 +9,8 @@ public class FSCMainScript : MonoBehaviour
     public GameObject btn;
     
     /// <summary>
-    /// A new MonoBehaviour from new is detached from any GameObject, so this property only returns
-    /// the scene instance if instance was set elsewhere.
+    /// The scene instance once its Start has run. Before that, a new MonoBehaviour from new is
+    /// detached from any GameObject.
     /// </summary>
     public static FSCMainScript Instance
     {
@@ -27,6 +27,7 @@ public class FSCMainScript : MonoBehaviour
 // Use this for initialization
     void Start()
     {
+        instance = this;
         snapShot = FindObjectOfType(typeof(CaptureAndSave)) as CaptureAndSave;
         AdsHandler.Instance.loadAndroidNative();
     }
@@ -69,9 +70,9 @@ public class FSCMainScript : MonoBehaviour
 
         
         
-        // persistentDataPath lacks a trailing separator, so the name joins it directly, e.g.
-        // "/data/filesGame.png".
-        string directoryName = Application.persistentDataPath + ConsoliAds.Instance.productName + ".png";
+        // persistentDataPath lacks a trailing separator, so one is put before the name, e.g.
+        // "/data/files/Game.png".
+        string directoryName = Application.persistentDataPath + "/" + ConsoliAds.Instance.productName + ".png";
 
         // The file is written at the end of the frame, later than this call returns.
         Application.CaptureScreenshot(directoryName);
@@ -82,7 +83,7 @@ public class FSCMainScript : MonoBehaviour
 
         // Must match the path built in CaptureScreen, or savePhoto gets a file that was never
         // written.
-        string directoryName = Application.persistentDataPath + ConsoliAds.Instance.productName + ".png";
+        string directoryName = Application.persistentDataPath + "/" + ConsoliAds.Instance.productName + ".png";
 
         //Android call
         Debug.Log("call back  of capture screenshot");

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The makeover scene's script on FinalSceneObject. Dialog also makes a detached one with new, so it
-/// keeps no state and reaches the scene only through GameObject.Find and GameManager.
+/// The makeover scene's script on FinalSceneObject. It keeps no state and reaches the scene only
+/// through GameObject.Find and GameManager.
 /// </summary>
 public class GamePlay : MonoBehaviour
 {
