@@ -102,7 +102,9 @@ public class DragTools : MonoBehaviour
                                         Debug.Log(GameObject.Find("face_painting (" + checkObject + ")").GetComponent<SpriteRenderer>().color.a);
                                         // Destroy is deferred to the end of the frame, so
                                         // StartParticles still runs on the next line even though
-                                        // the brush is removed.
+                                        // the brush is removed. The brush goes while still
+                                        // held, so OnMouseUp never comes and its release runs here.
+                                        OnMouseUp();
                                         Destroy(gameObject);
                                         StartParticles();
                                     }

@@ -11,8 +11,7 @@ public class RewardedVideo : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
-		// The handler is added on every Start and never removed, so each instance stays
-		// subscribed.
+		// The handler is added on every Start and removed in OnDestroy.
 		ConsoliAds.onRewardedVideoAdCompletedEvent +=onRewardedVideoCompleted;
 		gameObject.transform.FindChild("bg").transform.FindChild("text").transform.GetComponent<Renderer>().sortingOrder=53;
 	}
@@ -20,6 +19,11 @@ public class RewardedVideo : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
+	}
+
+	void OnDestroy ()
+	{
+		ConsoliAds.onRewardedVideoAdCompletedEvent -= onRewardedVideoCompleted;
 	}
 
 	void onRewardedVideoCompleted()

@@ -40,6 +40,8 @@ public class PaintingTests
 		foreach (string particles in new string[] { "Particle System1", "Particle System2", "Particle System3", "DiamondParticles", "StarParticles" })
 			Assert.Contains("particles played 1,", Host.Show(particles));
 		Assert.Contains("audio played 1", Host.Show("ShortComp"));
+		// The brush went while held, so its release still showed the pointer.
+		Assert.True(Cursor.visible);
 	}
 
 	[Fact]
@@ -153,6 +155,11 @@ public class PaintingTests
 		Game.Run("send RewardedVideo onWatchVideoPressed", "frames 60");
 		Game.AssertAt("Paint_Packet (1)", 0, 0);
 
+		// After a reload, only the new scene's dialog takes the reward.
+		string output = Game.Run("scene Painting_Scene", "send RewardedVideo onWatchVideoPressed", "frames 60");
+		Assert.DoesNotContain("MissingReferenceException", output);
+		Game.AssertAt("Paint_Packet (1)", 0, 0);
+
 		ConsoliAds.Instance.availableSequences = new int[] { 2, 3 };
 		Game.Run("send RewardedVideo onWatchVideoPressed", "frames 60");
 		Assert.Contains("text \"Video Not Available\"", Host.Show("text"));
@@ -168,7 +175,7 @@ public class PaintingTests
 	public void CaptureHidesTheButtonsWritesTheFileAndTheCallbackSavesIt()
 	{
 		StartUnlocked();
-		string path = Application.persistentDataPath + "Makeover.png";
+		string path = Path.Combine(Application.persistentDataPath, "Makeover.png");
 
 		string output = Game.Run("send FinalSceneObject CaptureButtonUp");
 

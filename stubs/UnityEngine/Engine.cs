@@ -205,6 +205,9 @@ namespace UnityEngine
 			}
 			foreach (Transform child in go.transform.children.ToArray())
 				DestroyNow(child.gameObject);
+			foreach (Component component in go.components.ToArray())
+				if (component is MonoBehaviour && ((MonoBehaviour)component).awoken)
+					Call((MonoBehaviour)component, "OnDestroy");
 			if (go.transform.parent != null)
 				go.transform.parent.children.Remove(go.transform);
 			go.destroyed = true;
