@@ -11,7 +11,7 @@ public class Painting_Scene : MonoBehaviour {
 	public GameObject IAP_Dialog;
 	public GameObject Buttons;
 
-	int toggle_ad = 0;
+	static int toggle_ad = 0;
 	int i = 0;
 
     /// <summary>

@@ -30,6 +30,7 @@ static class Game
 	public static string Restart()
 	{
 		typeof(GameManager).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+		typeof(Painting_Scene).GetField("toggle_ad", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 0);
 		GameManager.GameCycle = 0;
 		GameManager.isAdFree = false;
 		StoreInventory.MarketAnswersPaid = false;
